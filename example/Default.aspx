@@ -1,4 +1,5 @@
 <%@ Page Language="C#" ValidateRequest="false" %>
+<%-- Does the SharePoint host's part: makes the field, puts its control on the form and stores what is saved. --%>
 <%@ Import Namespace="System.Collections.Generic" %>
 <%@ Import Namespace="Microsoft.SharePoint" %>
 <%@ Import Namespace="Microsoft.SharePoint.WebControls" %>
