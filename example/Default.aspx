@@ -15,7 +15,7 @@ void Page_Init(object sender, EventArgs e)
     Save.Visible = field.ControlMode != SPControlMode.Display;
 }
 
-void Page_LoadComplete(object sender, EventArgs e)
+void Page_Load(object sender, EventArgs e)
 {
     object text;
     if (!IsPostBack && field.ControlMode == SPControlMode.Edit && item.TryGetValue(field.FieldName, out text))

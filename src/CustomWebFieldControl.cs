@@ -59,15 +59,16 @@ namespace CustomWeb
         /// </summary>
         public override object Value
         {
-            // WebEditor is null until CreateChildControls has run in New or Edit mode, so reading
-            // Value before then, or in display mode, throws.
+            // The editor is built on first use; in display mode there is none, so Value reads null.
             get
             {
-                return WebEditor.Value;
+                EnsureChildControls();
+                return WebEditor == null ? null : WebEditor.Value;
             }
             set
             {
                 // The cast needs a string; a value of any other type throws here.
+                EnsureChildControls();
                 WebEditor.Value = (string)value;
             }
         }

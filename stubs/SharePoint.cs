@@ -59,11 +59,5 @@ namespace Microsoft.SharePoint.WebControls
         public SPControlMode ControlMode { get; set; }
 
         public virtual object Value { get; set; }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            EnsureChildControls();
-        }
     }
 }
