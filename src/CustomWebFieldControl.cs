@@ -67,8 +67,8 @@ namespace CustomWeb
             }
             set
             {
-                // The cast needs a string; a value of any other type throws here.
                 EnsureChildControls();
+                // The cast needs a string; a value of any other type throws here.
                 WebEditor.Value = (string)value;
             }
         }
