@@ -11,7 +11,7 @@ using Microsoft.SharePoint.WebControls;
 using FredCK.FCKeditorV2;
 namespace CustomWeb
 {
-    #region CustomWebField
+    #region CustomWebFieldControl
     /// <summary>
     /// Custom Control, comprise of FCKEditor and a Label.
     /// </summary>
