@@ -54,9 +54,9 @@ namespace CustomWeb
             {
                 // The control is bound to this field only through FieldName, which must be the
                 // internal name, not the display name, or it will not find the field.
-                BaseFieldControl customField = new CustomWebFieldControl();
-                customField.FieldName = this.InternalName;
-                return customField;
+                BaseFieldControl fieldControl = new CustomWebFieldControl();
+                fieldControl.FieldName = this.InternalName;
+                return fieldControl;
             }
         }
         #endregion
