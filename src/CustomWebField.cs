@@ -12,7 +12,7 @@ namespace CustomWeb
 {
     #region CustomWebField
     /// <summary>
-    /// Custom defined sptfield
+    /// Custom defined SPField
     /// </summary>
     [Guid("6dee03df-80d1-4a5b-abb2-3aa1ea2ad19e")]
     [System.CLSCompliant(false)]

@@ -43,7 +43,7 @@ namespace CustomWeb
                         // to arrive through the Value setter.
                         WebEditor.Value = "";
                     }
-                    WebEditor.ImageBrowserURL = "/fckeditor/fileUpload.aspx"; //add this to enable image uploading in the FCKeditr
+                    WebEditor.ImageBrowserURL = "/fckeditor/fileUpload.aspx"; //add this to enable image uploading in the FCKeditor
                     WebEditor.ToolbarSet = "MyToolbar";
                     WebEditor.Width = 680;
                     WebEditor.Height = 500;
